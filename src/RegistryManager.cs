@@ -10,7 +10,7 @@ namespace DeepL.ViewModels.Registry
     {
         private readonly List<IRegistryKeyInfo> infos = new List<IRegistryKeyInfo>();
 
-        public IEnumerable<IRegistryKeyInfo> All => Microsoft.Win32.Registry.CurrentUser.GetSubKeyNames().Select(name => Get(name));
+        public IEnumerable<IRegistryKeyInfo> All => SpaceKey(RegistrySpace.CurrentUser).GetSubKeyNames().Select(name => Get(name));
 
         public IRegistryKeyInfo Get(string name, RegistrySpace space = RegistrySpace.CurrentUser)
         {
